@@ -38,9 +38,12 @@ namespace GoogleMobileAds {
 
     public void LoadAd(AdRequest request) {
       loaded = !noFill;
-      if (listener != null && loaded) {
+      if (listener == null) {
+        return;
+      }
+      if (loaded) {
         listener.FireAdLoaded();
-      } else if (listener != null) {
+      } else {
         listener.FireAdFailedToLoad("No fill");
       }
     }
