@@ -72,16 +72,16 @@ public class BannerAd : MonoBehaviour
 
     void OnLevelWasLoaded(int level)
     {
-        // Any scene other than index 2 destroys this object; the banner is hidden in every case.
+        // Any scene but index 2 destroys this object and its banner.
         if (level != 2)
         {
             // no banner ads except in game scene
             Destroy(gameObject);
-        }
 
-        if (bannerView != null)
-        {
-            bannerView.Hide();
+            if (bannerView != null)
+            {
+                bannerView.Destroy();
+            }
         }
     }
 }

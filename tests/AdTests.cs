@@ -75,10 +75,11 @@ public class AdTests : SceneTest {
 		Application.LoadLevel(2);
 		Engine.Frame(0.1f);
 		Assert.True(banner);
-		Assert.False(AdClient.BannerShows);
+		Assert.True(AdClient.BannerShows);
 		Application.LoadLevel(1);
 		Engine.Frame(0.1f);
 		Assert.False(banner);
+		Assert.False(AdClient.BannerShows);
 	}
 
 	[Theory]

@@ -63,6 +63,7 @@ namespace GoogleMobileAds {
     }
 
     public void DestroyBannerView() {
+      HideBannerView();
     }
 
     /// <summary>An interstitial shows once.</summary>

@@ -28,6 +28,10 @@ namespace GoogleMobileAds.Api {
       client.HideBannerView();
     }
 
+    public void Destroy() {
+      client.DestroyBannerView();
+    }
+
     void IAdListener.FireAdLoaded() {
       if (AdLoaded != null) {
         AdLoaded(this, EventArgs.Empty);
