@@ -24,10 +24,6 @@ namespace GoogleMobileAds.Api {
       client.ShowBannerView();
     }
 
-    public void Hide() {
-      client.HideBannerView();
-    }
-
     public void Destroy() {
       client.DestroyBannerView();
     }
