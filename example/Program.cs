@@ -15,7 +15,7 @@ Add<InterstitialOnStartup>("InterstitialOnStartup");
 while (Application.loadedLevel != 1) {
 	Engine.Frame(frame);
 }
-Console.WriteLine("J1, J2: interstitials shown " + AdClient.interstitialsShown + ", level " + Application.loadedLevel);
+Console.WriteLine("loading, startup: interstitials shown " + AdClient.interstitialsShown + ", level " + Application.loadedLevel);
 
 // Level 1: the menu.
 Rotate rotate = Add<Rotate>("Rotate");
@@ -26,8 +26,8 @@ lookAt.target.position = new Vector3(1, 0, 1);
 for (int i = 0; i < 32; i++) {
 	Engine.Frame(frame);
 }
-Console.WriteLine("J9 spin: rotation " + Turn(rotate.transform.rotation));
-Console.WriteLine("J8 look at: rotation " + Turn(lookAt.transform.rotation));
+Console.WriteLine("spin: rotation " + Turn(rotate.transform.rotation));
+Console.WriteLine("look at: rotation " + Turn(lookAt.transform.rotation));
 Application.LoadLevel(2);
 Engine.Frame(frame);
 
@@ -47,7 +47,7 @@ InterstitialOnTimeup timeup = Add<InterstitialOnTimeup>("InterstitialOnTimeup");
 Add<Quit>("Quit");
 Engine.Frame(frame);
 Rect rect = camera.rect;
-Console.WriteLine($"J4 banner: camera rect ({rect.x:0.###}, {rect.y:0.###}, {rect.width:0.###}, {rect.height:0.###}), banner shows {AdClient.BannerShows}");
+Console.WriteLine($"banner: camera rect ({rect.x:0.###}, {rect.y:0.###}, {rect.width:0.###}, {rect.height:0.###}), banner shows {AdClient.BannerShows}");
 
 gui.OnAccelerateDown();
 string inputs = "accelerate " + bike.accelInput;
@@ -59,7 +59,7 @@ gui.OnNitroDown();
 inputs += ", nitro " + bike.nitroInput;
 gui.OnNitroUp();
 gui.OnChangeCamera();
-Console.WriteLine("J5 buttons: " + inputs + "; released " + bike.accelInput + ", " + bike.nitroInput + "; view " + bikeCamera.view);
+Console.WriteLine("buttons: " + inputs + "; released " + bike.accelInput + ", " + bike.nitroInput + "; view " + bikeCamera.view);
 
 hooks.OnAirTimeStart();
 for (int i = 0; i < 80; i++) {
@@ -67,16 +67,16 @@ for (int i = 0; i < 80; i++) {
 }
 hooks.OnAirTimeEnd();
 Engine.Frame(frame);
-Console.WriteLine("J6 air time: score " + scoreText.text);
+Console.WriteLine("air time: score " + scoreText.text);
 
 if (!timeup.IsLoading()) {
 	timeup.PreloadInterstitial();
 }
 timeup.Show();
-Console.WriteLine("J3: interstitials shown " + AdClient.interstitialsShown);
+Console.WriteLine("time-up: interstitials shown " + AdClient.interstitialsShown);
 
 Engine.Frame(frame, KeyCode.Escape);
-Console.WriteLine("J7: Quit called " + Engine.quitCalled);
+Console.WriteLine("back key: Quit called " + Engine.quitCalled);
 
 static T Add<T> (string name) where T : Component, new() {
 	return new GameObject(name).AddComponent<T>();
